@@ -810,15 +810,15 @@ namespace IxvaRo.OpenImage
             // IsFinished is false when the dialog was dismissed, and then nothing changes.
             if (dlgNew.IsFinished)
             {
-                currentPage = dlgNew.Page;
-                currentFolder = dlgNew.Folder;
-                currentFilter = dlgNew.Filter;
-
                 // A busy task is not interrupted. The new task runs in a separate process started
                 // with the same executable and the settings passed as arguments.
                 if (currentStatus.Status != WorkingStatus.Preparing &&
                     currentStatus.Status != WorkingStatus.Downloading)
                 {
+                    currentPage = dlgNew.Page;
+                    currentFolder = dlgNew.Folder;
+                    currentFilter = dlgNew.Filter;
+
                     // Going through Ready resets the controls first. It also means a following
                     // Preparing sees Ready as the old status, so the "download again" question is
                     // not asked.
