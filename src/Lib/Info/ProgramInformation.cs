@@ -9,21 +9,33 @@ namespace IxvaRo.OpenImage.Lib.Info
     {
         private static readonly Assembly assembly = typeof(ProgramInformation).Assembly;
 
+        /// <summary>
+        /// Gets the product's name.
+        /// </summary>
         public static string Product
         {
             get { return assembly.GetCustomAttribute<AssemblyProductAttribute>().Product; }
         }
 
+        /// <summary>
+        /// Gets the version.
+        /// </summary>
         public static string Version
         {
             get { return assembly.GetName().Version.ToString(); }
         }
 
+        /// <summary>
+        /// Gets the copyright.
+        /// </summary>
         public static string Copyright
         {
             get { return assembly.GetCustomAttribute<AssemblyCopyrightAttribute>().Copyright; }
         }
 
+        /// <summary>
+        /// Gets the description.
+        /// </summary>
         public static string Description
         {
             get { return assembly.GetCustomAttribute<AssemblyDescriptionAttribute>().Description; }
