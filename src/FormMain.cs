@@ -315,6 +315,7 @@ namespace IxvaRo.OpenImage
                             }
                         }
                         preparingBrowser.Dispose();
+                        preparingBrowser = null;
 
                         // Setting Downloading makes StatusChanged size the progress bar from the
                         // queue and start the first download.
@@ -680,6 +681,7 @@ namespace IxvaRo.OpenImage
                             {
                                 preparingBrowser.Stop();
                                 preparingBrowser.Dispose();
+                                preparingBrowser = null;
                             }
 
                             if (downloadingClient != null)
