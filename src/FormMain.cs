@@ -190,7 +190,9 @@ namespace IxvaRo.OpenImage
             {
                 MessageBox.Show("An error occured while loading arguments." + "\n" + "Details: " + x.Message,
                             Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Application.Exit();
+                // The message loop has not started yet, and before it Application.Exit may leave the
+                // window to open, so the process ends here.
+                Environment.Exit(1);
             }
         }
 
