@@ -709,7 +709,12 @@ namespace IxvaRo.OpenImage
                             buttonStart.Enabled = buttonOpenFolder.Enabled =
                                 toolStripMenuItemStart.Enabled = toolStripMenuItemOpenWebPage.Enabled = toolStripMenuItemOpenImageFolder.Enabled = true;
                             labelPreparingStatus.Text = preparingDoneStatus;
-                            labelDownloadingStatus.Text = string.Format(downloadingDoneStatus, progressBarDownloadingProgress.Maximum);
+                            // After a declined restart Maximum is already reset to 1, and the label still
+                            // shows the count of the last run.
+                            if (e.OldStatus == WorkingStatus.Downloading)
+                            {
+                                labelDownloadingStatus.Text = string.Format(downloadingDoneStatus, progressBarDownloadingProgress.Maximum);
+                            }
 
                             // The chained assignment sets Maximum before Value, so Value never
                             // exceeds Maximum.
