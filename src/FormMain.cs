@@ -268,9 +268,9 @@ namespace IxvaRo.OpenImage
                                 allmatch = true;
                             }
                         }
-                        foreach (HtmlElement imgee in preparingBrowser.Document.Images)
+                        foreach (HtmlElement imageElement in preparingBrowser.Document.Images)
                         {
-                            string imgsrc = imgee.GetAttribute("src");
+                            string imgsrc = imageElement.GetAttribute("src");
                             // GetAttribute returns an empty string when the attribute is missing,
                             // so images without a src are skipped.
                             if (imgsrc != "")
